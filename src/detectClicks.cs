@@ -27,8 +27,7 @@ public class detectclicks : MonoBehaviour {
 			}
 	  void Update()
     {
-        // While held, tm2 is still from the previous release, so delta can be negative until
-        // release.
-        delta = tm2 - tm1; 
+        // Only in the frame of the release is delta the press length; else 0, so a release counts once.
+        delta = tm2 == Time.time ? tm2 - tm1 : 0; 
     }
 }
