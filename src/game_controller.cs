@@ -49,7 +49,6 @@ public class game_controller : MonoBehaviour {
 		// Depth 19 from the camera sets the plane the cursor is projected onto.
 		temp.z = 19;
 		temp = Camera.main.ScreenToWorldPoint( temp );
-		deltag = 0;
 		deltag= spider.GetComponent<detectclicks>().delta;
 	
 	// The flags are only set here and cleared by a release or coroutine, so leaving the zone later
@@ -61,10 +60,6 @@ public class game_controller : MonoBehaviour {
 		goodposmegakong=true;
 		}
 print ("goodposkong  && !goodposmegakong " + goodposkong +" "+ !goodposmegakong);
-		if(Input.GetMouseButton(0))
-		{
-		} 
-			
 		// Cleared right away so one release starts only one kongC.
 		if(goodposkong &&Input.GetMouseButtonUp(0))
 		{
