@@ -45,10 +45,10 @@ public class game_controller : MonoBehaviour {
 		// Raycast reaches 500 units; everything below the first check only runs when it hits a
 		// collider.
 		bool isCollider = Physics.Raycast(ray, out hit, 500);
-		Vector3 temp =  Input.mousePosition;
+		Vector3 cursor =  Input.mousePosition;
 		// Depth 19 from the camera sets the plane the cursor is projected onto.
-		temp.z = 19;
-		temp = Camera.main.ScreenToWorldPoint( temp );
+		cursor.z = 19;
+		cursor = Camera.main.ScreenToWorldPoint( cursor );
 		deltag= spider.GetComponent<detectclicks>().delta;
 	
 	// The flags are only set here and cleared by a release or coroutine, so leaving the zone later
@@ -105,7 +105,7 @@ print ("goodposkong  && !goodposmegakong " + goodposkong +" "+ !goodposmegakong)
 				{
 					if(Input.GetMouseButton(0))
 						
-					spider.transform.position = new Vector3(temp.x  - 1.6f, temp.y - 0.9f, 0.0f); 
+					spider.transform.position = new Vector3(cursor.x  - 1.6f, cursor.y - 0.9f, 0.0f); 
 			} 
 		}
 	}
