@@ -7,19 +7,19 @@ public class detectclicks : MonoBehaviour {
 
 	public bool clicked;
 	public bool unclicked;
-	float tm1, tm2;
+	float downTime, upTime;
 	public float  delta;
 	
 	void OnMouseDown () 
 	{
-		tm1 = Time.time;
+		downTime = Time.time;
 		clicked=true;
 		unclicked= false;
 	
 			}
 	void OnMouseUp ()
 	{
-		tm2 = Time.time;
+		upTime = Time.time;
 		clicked=false;
 		unclicked=true;
 
@@ -28,6 +28,6 @@ public class detectclicks : MonoBehaviour {
 	  void Update()
     {
         // Only in the frame of the release is delta the press length; else 0, so a release counts once.
-        delta = tm2 == Time.time ? tm2 - tm1 : 0; 
+        delta = upTime == Time.time ? upTime - downTime : 0; 
     }
 }
