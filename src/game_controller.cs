@@ -79,7 +79,7 @@ print ("goodposkong  && !goodposmegakong " + goodposkong +" "+ !goodposmegakong)
 			if(deltag>2 && Input.GetMouseButtonUp(0))
 			{
 				
-			StartCoroutine(hulkc());
+			StartCoroutine(hulkC());
 		
 			} 
 			
@@ -125,7 +125,7 @@ print ("goodposkong  && !goodposmegakong " + goodposkong +" "+ !goodposmegakong)
 	
 	yield break;
 	}
-	IEnumerator hulkc(){
+	IEnumerator hulkC(){
 		AudioSource.PlayClipAtPoint(aaaa, transform.position);
 		hulk.GetComponent<Animation>().Play("hulk");
 		
